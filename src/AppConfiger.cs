@@ -212,12 +212,12 @@ namespace MeldeNix
                     clientVersion = clientVersion.Substring(0, clientVersion.IndexOf(".", 2));
                     if (clientVersion.Equals("2.0"))
                     {
-                        _Version = ConfigerType.EDB_ONE;
+                        _Version = ConfigerType.ZENDAZO_ONE;
                         IniUtility.Write(Type.ToString(), "Version", _Version.ToString(), path);
                     }
                     else if (clientVersion.Equals("2.1"))
                     {
-                        _Version = ConfigerType.EDB_TWO;
+                        _Version = ConfigerType.ZENDAZO_TWO;
                         IniUtility.Write(Type.ToString(), "Version", _Version.ToString(), path);
                     }
                 }

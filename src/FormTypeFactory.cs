@@ -11,16 +11,16 @@ namespace MeldeNix
             // Any form type not listed returns null.
             switch (type)
             {
-                case FormType.EDB1_PreHandle:
+                case FormType.ZENDAZO1_PreHandle:
                     iPreassignedNumServerDAL = new PreHandlePreassignedNumDAL();
                     break;
-                case FormType.EDB1_Handle:
+                case FormType.ZENDAZO1_Handle:
                     iPreassignedNumServerDAL = new HandlePreassignedNumDAL();
                     break;
-                case FormType.EDB2_Print:
+                case FormType.ZENDAZO2_Print:
                     iPreassignedNumServerDAL = new PreassignedNumDAL();
                     break;
-                case FormType.EDB2_ReInvoice:
+                case FormType.ZENDAZO2_ReInvoice:
                     iPreassignedNumServerDAL = new ReInvoicePreassignedNumDAL();
                     break;
             }

@@ -2,7 +2,6 @@ using MeldeNix_RTS.RtsClass;
 using MeldeNix_RTS.RtsEnum;
 using MeldeNix_RTS.RtsDomain;
 using System;
-using wfp.Server.WFPWS_Data;
 
 namespace MeldeNix
 {
@@ -17,9 +16,9 @@ namespace MeldeNix
             rtsConfiger.DBUserName = appConfig.dBUserName;
             rtsConfiger.FormType = (RtsFormType)Enum.Parse(typeof(RtsFormType),appConfig.formType.ToString());
             rtsConfiger.LogsDir = appConfig.logsDir;
-            // isBackPrint overrides the version choice; otherwise EDB_ONE maps to Version_1 and
+            // isBackPrint overrides the version choice; otherwise ZENDAZO_ONE maps to Version_1 and
             // anything else to Version_2.
-            rtsConfiger.RtsVersion = appConfig.isBackPrint ? RtsVersion.Version_3 : (appConfig.version == ConfigerType.EDB_ONE ? RtsVersion.Version_1 : RtsVersion.Version_2);
+            rtsConfiger.RtsVersion = appConfig.isBackPrint ? RtsVersion.Version_3 : (appConfig.version == ConfigerType.ZENDAZO_ONE ? RtsVersion.Version_1 : RtsVersion.Version_2);
             rtsConfiger.UserName = appConfig.userName;
             return rtsConfiger;
         }

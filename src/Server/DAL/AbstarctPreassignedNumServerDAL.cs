@@ -179,6 +179,12 @@ namespace MeldeNix.Server.DAL
 
         public abstract DataSet GetWT_USR_T2016_80(string param, DataSet orderSet, out string err);
 
+        public virtual DataSet UpdateWT_USR_T2016_80(string param, DataSet updateSet, out string err)
+        {
+            DataSet set = WFPWS_DataSource.WFP_SYS_ExeWTUpdateSQL("WT_USR_T2016_80", 0, param, this.appConfiger.userName, out err);
+            return set;
+        }
+
 
         public abstract DataSet GetWT_USR_T2016_82(string param, DataSet orderSet, out string err);
 

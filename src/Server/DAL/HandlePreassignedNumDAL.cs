@@ -4,7 +4,6 @@ namespace MeldeNix.Server.DAL
     using System.Data;
     using System.Net;
     using wfp.Server;
-    using WFPCSBase;
     /// <summary>
     /// 预定义服务器端DAL实现类
     /// </summary>
