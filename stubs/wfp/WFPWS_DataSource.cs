@@ -1,5 +1,5 @@
 // Stand-in for the client program (wfp.exe) that loads this back end: its link to the data
-// service. Each work table is a DataSet file <folder>/<work table name>.xml (with its schema),
+// service. Each work table is a DataSet file <folder>/<work table name>.xml (saved with its schema),
 // <folder> being the environment variable WFPWS_DATA or else the current folder; every call is
 // appended to <folder>/calls.log.
 using System;
@@ -99,7 +99,7 @@ namespace wfp.Server
                 err = "work table " + workTable + " is missing: " + path;
                 return ds;
             }
-            ds.ReadXml(path, XmlReadMode.ReadSchema);
+            ds.ReadXml(path);
             err = "";
             return ds;
         }
