@@ -77,6 +77,9 @@ namespace MeldeNix.Tests
             app.isBackPrint = true;
             bll.UpdateWT_USR_T2014_36(null, "1", "2", "3", "SF", "note", "a", "b", out err);
             Assert.EndsWith("[##]'backprint','1'", Client.LastCall());
+            AppConfiger.Type = FormType.ZENDAZO2_ReInvoice;
+            new PreHandlePreassignedNumBLL(app).UpdateWT_USR_T2014_36(null, "1", "2", "3", "SF", "note", "a", "b", out err);
+            Assert.StartsWith("SelectOut\tWT_USR_T2014_36\ttester\t", Client.LastCall());
         }
 
         [Fact]

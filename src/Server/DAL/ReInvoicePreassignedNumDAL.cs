@@ -48,7 +48,7 @@ namespace MeldeNix.Server.DAL
             param += "[##]'by002','" + by002 + "'";
             param += "[##]'backprint','" + (appConfiger.isBackPrint ? "1" : "0") + "'";
 
-            DataSet ds = WFPWS_DataSource.WFP_SYS_ExeWTSelectSQLOut("WT_USR_T2014_04", 0, param, appConfiger.userName, updateSet, out err);
+            DataSet ds = WFPWS_DataSource.WFP_SYS_ExeWTSelectSQLOut("WT_USR_T2014_36", 0, param, appConfiger.userName, updateSet, out err);
             return ds;
 
         }
