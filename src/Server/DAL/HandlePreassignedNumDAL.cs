@@ -185,6 +185,7 @@ namespace MeldeNix.Server.DAL
             catch (Exception ex)
             {
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetVMWT_USR_T2014_48-WFP_SYS_ExeWTInsertSQL" + ex.ToString());
+                err = ex.Message;
             }
             return set;
         }
@@ -201,6 +202,7 @@ namespace MeldeNix.Server.DAL
             catch (Exception ex)
             {
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetVMWT_USR_T2016_02-WFP_SYS_ExeWTSelectSQL" + ex.ToString());
+                err = ex.Message;
             }
             return set;
         }

@@ -194,8 +194,8 @@ namespace MeldeNix.Server.DAL
         {
             DataSet ds = null;
             #region 人工获取预约号精灵模式
-            // err is preset so the out parameter is assigned even when the insert throws. In that
-            // case null is returned with err "".
+            // err is preset so the out parameter is assigned before the insert. If it throws,
+            // null is returned with the exception's message in err.
             err = "";
             try
             {
@@ -205,9 +205,9 @@ namespace MeldeNix.Server.DAL
             }
             catch (Exception ex)
             {
-                // The log text names WT_USR_T2014_48, matching the query actually used. The
-                // exception is swallowed, so a null return is the only sign of failure.
+                // The log text names WT_USR_T2014_48, matching the query actually used.
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetVMWT_USR_T2014_48-WFP_SYS_ExeWTInsertSQL" + ex.ToString());
+                err = ex.Message;
             }
             #endregion
 
@@ -233,8 +233,9 @@ namespace MeldeNix.Server.DAL
             }
             catch (Exception ex)
             {
-                // On an exception, ds stays null and the error only reaches the log.
+                // On an exception, ds stays null and the error goes to the log and to err.
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetVMWT_USR_T2016_02-WFP_SYS_ExeWTSelectSQL" + ex.ToString());
+                err = ex.Message;
             }
             #endregion
             return ds;

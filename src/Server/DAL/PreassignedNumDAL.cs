@@ -191,7 +191,7 @@ namespace MeldeNix.Server.DAL
             DataSet ds = null;
             #region 人工获取预约号精灵模式
             // err must be assigned before the try because it is an out parameter. If the call
-            // throws before setting it, err stays "" and the method returns null.
+            // throws, err takes the exception's message and the method returns null.
             err = "";
             try
             {
@@ -201,9 +201,9 @@ namespace MeldeNix.Server.DAL
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and swallowed. Callers must treat a null result with an
-                // empty err as a failure, because err alone will not show it.
+                // Exceptions are logged and their message is returned in err.
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetVMWT_USR_T2014_42-WFP_SYS_ExeWTInsertSQL" + ex.ToString());
+                err = ex.Message;
             }
             #endregion
 
@@ -227,9 +227,10 @@ namespace MeldeNix.Server.DAL
             }
             catch (Exception ex)
             {
-                // As in GetVMWT_USR_T2014_42, a thrown exception leaves ds null and is only
-                // written to the log under the "WFPSYS" tag.
+                // As in GetVMWT_USR_T2014_42, a thrown exception leaves ds null, is written to the
+                // log under the "WFPSYS" tag and its message is returned in err.
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetWT_USR_T2016_02-WFP_SYS_ExeWTSelectSQL" + ex.ToString());
+                err = ex.Message;
             }
             #endregion
             return ds;

@@ -163,6 +163,7 @@ namespace MeldeNix.Server.DAL
             catch (Exception e)
             {
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetVMWT_USR_T2014_42-WFP_SYS_ExeWTInsertSQL" + e.ToString());
+                err = e.Message;
             }
 
             return ds;
@@ -179,6 +180,7 @@ namespace MeldeNix.Server.DAL
             catch (Exception e)
             {
                 LogManager.WriteErrLog(AppConfiger.LogsDir, "WFPSYS", "\\GetWT_USR_T2016_02-WFP_SYS_ExeWTSelectSQL" + e.ToString());
+                err = e.Message;
             }
 
             return ds;
