@@ -16,17 +16,13 @@ namespace MeldeNix
         {
             string md5OfBase64 = "";
             MD5 md5 = null;
-            try
-            {
-                md5 = new MD5CryptoServiceProvider();
-                byte[] hashResult = md5.ComputeHash(Encoding.GetEncoding(encode).GetBytes(toVerifyText));
-                md5OfBase64 = Convert.ToBase64String(hashResult);
-                // Escapes characters that some couriers reject in the signature; other couriers
-                // use the unescaped variant below.
-                md5OfBase64 = md5OfBase64.Replace("+", "%2B");//百世
-                md5OfBase64 = md5OfBase64.Replace("&", "%26");//联昊通
-            }
-            catch (Exception) { }
+            md5 = new MD5CryptoServiceProvider();
+            byte[] hashResult = md5.ComputeHash(Encoding.GetEncoding(encode).GetBytes(toVerifyText));
+            md5OfBase64 = Convert.ToBase64String(hashResult);
+            // Escapes characters that some couriers reject in the signature; other couriers
+            // use the unescaped variant below.
+            md5OfBase64 = md5OfBase64.Replace("+", "%2B");//百世
+            md5OfBase64 = md5OfBase64.Replace("&", "%26");//联昊通
             return md5OfBase64;                                         
         }
 
@@ -41,13 +37,9 @@ namespace MeldeNix
         {
             string md5OfBase64 = "";
             MD5 md5 = null;
-            try
-            {
-                md5 = new MD5CryptoServiceProvider();
-                byte[] hashResult = md5.ComputeHash(Encoding.GetEncoding(encode).GetBytes(toVerifyText));
-                md5OfBase64 = Convert.ToBase64String(hashResult);
-            }
-            catch (Exception) { }
+            md5 = new MD5CryptoServiceProvider();
+            byte[] hashResult = md5.ComputeHash(Encoding.GetEncoding(encode).GetBytes(toVerifyText));
+            md5OfBase64 = Convert.ToBase64String(hashResult);
             return md5OfBase64;
         }
 
