@@ -122,7 +122,7 @@ namespace MeldeNix.Tests
             Assert.Equal("Insert\tWT_USR_T2016_80\ttester\t[##]'WFPUSER','tester'", Client.LastCall());
 
             System.IO.File.Delete(System.IO.Path.Combine(Client.Data, "WT_USR_T2016_80.xml"));
-            Assert.Equal(3, courier.Orders(Orders("A1", "A2", "A3")).Rows.Count);
+            Assert.Empty(courier.Orders(Orders("A1", "A2", "A3")).Rows);
         }
 
         [Fact]

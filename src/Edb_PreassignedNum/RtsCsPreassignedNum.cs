@@ -161,6 +161,14 @@ namespace Edb_PreassignedNum
             DataSet dso = preBll.GetWT_USR_T2016_80(strDT, ds, out mess);
             // 返回结果集
             DataTable tbl = dt.Clone();
+            // A failed lookup can't tell which orders were uploaded, so each order gets the error
+            // and none is returned.
+            if (!string.IsNullOrEmpty(mess))
+            {
+                foreach (DataRow dtrow in dt.Rows)
+                    WriteErrorLog(CP_NAME + "查询订单是否已上传", mess, dtrow["订单编号"].ToString());
+                return tbl;
+            }
 
             // 循环比较把结果存在新表中————主要是为了保证结果和之前的表的结构是相同的
             if (dso != null && dso.Tables.Count > 1)
