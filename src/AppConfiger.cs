@@ -206,7 +206,7 @@ namespace MeldeNix
                     {
                         File.Create(path).Close();
                     }
-                    Version wfpVersion = Assembly.LoadFrom("wfp.exe").GetName().Version;
+                    Version wfpVersion = Assembly.LoadFrom(Path.Combine(RootDir, "wfp.exe")).GetName().Version;
                     string clientVersion = wfpVersion.ToString();
                     // Searching from index 2 finds the second dot, keeping major and minor.
                     clientVersion = clientVersion.Substring(0, clientVersion.IndexOf(".", 2));

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using MeldeNix;
 using wfp.classlibrary;
 using wfp.Server;
@@ -24,6 +25,8 @@ namespace MeldeNix.Tests
         public Client()
         {
             Directory.CreateDirectory(Data);
+            // The client starts from the folder that holds wfp.exe; the test host does not.
+            typeof(AppConfiger).GetField("_RootDir", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.BaseDirectory);
             Environment.SetEnvironmentVariable("WFPWS_DATA", Data);
             WFPConfig.Login_Usr = "Tester";
             AppConfiger.Type = FormType.ZENDAZO2_Print;
