@@ -14,11 +14,9 @@ namespace MeldeNix
         /// <returns>加密结果</returns>
         public static string Md5Base64(string toVerifyText, string encode)
         {
-            string md5OfBase64 = "";
-            MD5 md5 = null;
-            md5 = new MD5CryptoServiceProvider();
+            MD5 md5 = new MD5CryptoServiceProvider();
             byte[] hashResult = md5.ComputeHash(Encoding.GetEncoding(encode).GetBytes(toVerifyText));
-            md5OfBase64 = Convert.ToBase64String(hashResult);
+            string md5OfBase64 = Convert.ToBase64String(hashResult);
             // Escapes characters that some couriers reject in the signature; other couriers
             // use the unescaped variant below.
             md5OfBase64 = md5OfBase64.Replace("+", "%2B");//百世
@@ -35,11 +33,9 @@ namespace MeldeNix
         /// <returns></returns>
         public static string Md5Base64_HTKY(string toVerifyText, string encode)
         {
-            string md5OfBase64 = "";
-            MD5 md5 = null;
-            md5 = new MD5CryptoServiceProvider();
+            MD5 md5 = new MD5CryptoServiceProvider();
             byte[] hashResult = md5.ComputeHash(Encoding.GetEncoding(encode).GetBytes(toVerifyText));
-            md5OfBase64 = Convert.ToBase64String(hashResult);
+            string md5OfBase64 = Convert.ToBase64String(hashResult);
             return md5OfBase64;
         }
 
