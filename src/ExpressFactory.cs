@@ -8,19 +8,19 @@ namespace MeldeNix
     {
         public static IExpressPreassigned GetTrackingNums(ExpressType expressType)
         {
-            IExpressPreassigned ptnp = null;
+            IExpressPreassigned expressPreassigned = null;
             try
             {
                 // Same naming rule as the courier-code factory, but failures are logged and return
                 // null.
                 string classFullName = "Edb_" + expressType.ToString() + "_PreassignedNum." + expressType.ToString() + "PreassignedNum";
-                ptnp = (IExpressPreassigned)ReflectObject.CreateOrThrow(classFullName, true);
+                expressPreassigned = (IExpressPreassigned)ReflectObject.CreateOrThrow(classFullName, true);
             }
             catch (Exception ex)
             {
                 LogManager.WriteErrLog(AppConfiger.LogsDir + "\\" + expressType.ToString() + "\\", "异常", ex.Message);
             }
-            return ptnp;
+            return expressPreassigned;
         }
     }
 }
