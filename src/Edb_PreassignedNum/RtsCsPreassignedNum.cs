@@ -156,9 +156,9 @@ namespace Edb_PreassignedNum
             DataSet ds = new DataSet();
             ds.Tables.Add(list);
             // preBll must already be set, since this method never creates it.
-            string strDT = "[##]'WFPUSER','" + rtsConfiger.UserName + "'";
+            string param = "[##]'WFPUSER','" + rtsConfiger.UserName + "'";
             // 查询订单是否已上传到本地
-            DataSet dso = preBll.GetWT_USR_T2016_80(strDT, ds, out mess);
+            DataSet dso = preBll.GetWT_USR_T2016_80(param, ds, out mess);
             // 返回结果集
             DataTable tbl = dt.Clone();
             // A failed lookup can't tell which orders were uploaded, so each order gets the error
@@ -203,10 +203,10 @@ namespace Edb_PreassignedNum
             string message = string.Empty;
             if (preBll != null)
             {
-                string str = "[##]'express','" + CP_CODE + "'";
-                str += "[##]'WFPUSER','" + appConfiger.userName + "'";
-                str += "[##]'DBSwitch','" + appConfiger.dBUserName + ".'";
-                ds = preBll.GetWT_USR_T2014_14(str, out message);
+                string param = "[##]'express','" + CP_CODE + "'";
+                param += "[##]'WFPUSER','" + appConfiger.userName + "'";
+                param += "[##]'DBSwitch','" + appConfiger.dBUserName + ".'";
+                ds = preBll.GetWT_USR_T2014_14(param, out message);
                 if (!string.IsNullOrEmpty(message))
                 {
                     RtsLogManager.WriteErrLog(string.Format("{0}\\{1}", appConfiger.logsDir, CP_CODE), CP_NAME + "获取接口信息", message);
@@ -319,11 +319,11 @@ namespace Edb_PreassignedNum
         protected bool GetOnOff(string onoffName)
         {
             string message = string.Empty;
-            string dt = "[##]'onoff_name','" + onoffName + "'";
+            string param = "[##]'onoff_name','" + onoffName + "'";
             // 兼容澳邮，偷个懒
             if (preBll == null)
                 preBll = new PreHandlePreassignedNumBLL(appConfiger);
-            DataSet ds = preBll.GetWT_USR_T2016_72(dt, new DataSet(), out message);
+            DataSet ds = preBll.GetWT_USR_T2016_72(param, new DataSet(), out message);
             if (!string.IsNullOrEmpty(message))
             {
                 RtsLogManager.WriteErrLog(string.Format("{0}\\{1}", rtsConfiger.LogsDir, CP_CODE), onoffName, message);
